@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; attaching it has no effect.
+/// </summary>
+public class HideTrainingPopUp : MonoBehaviour {
+	
+	void Start () {
+	
+	}
+	void Update () {
+		
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Runs one frame only: copies a stored best score, then disables itself.
+/// </summary>
+public class PrepareScore : MonoBehaviour {
+ 
+	public string scoreDiff;
+	public GameObject Score;
+ 
+	void Update () {
+		// The score is carried in the z position of Score; a missing key gives 0.
+		Score.transform.position = new Vector3 (0, 0, (float) PlayerPrefs.GetInt (scoreDiff));
+		gameObject.SetActive (false);
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Places the left arrow, in millimetres when a DPI is known and in screen fractions otherwise.
+/// </summary>
+public class ScaleSetArrL : MonoBehaviour {
+	
+	public GameObject DPI;
+
+	void Start () {
+		if(DPI.activeSelf){
+			// Pixels per millimetre. s2 is the button size from ScreenDPI.
+			float cm = DPI.transform.localScale.z/25.4f;
+			float s2 = DPI.transform.position.x;
+			this.gameObject.guiTexture.pixelInset = new Rect(cm*(2),cm*(3),s2,s2);
+		}
+		else{
+			float Width = DPI.transform.localScale.x;
+			float Height = DPI.transform.localScale.y;
+			float s2 = DPI.transform.position.x;
+			// Height/(160/10) is Height/16.
+			this.gameObject.guiTexture.pixelInset = new Rect(Width/40f,Height/(160f/10),s2,s2); 
+		}
+    }
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+
+public class ShowTrainingMenu : MonoBehaviour {
+	
+	public GUITexture back;
+	public GUITexture butt1;
+	public GUITexture butt2;
+	public GUITexture butt3;
+	public GUITexture butt4;
+	public GameObject menu;
+	
+	
+	float speedsec=0.1f;
+	float time;
+	Color kolor;
+	// Use this for initialization
+	void Start () {
+		time=speedsec;
+		kolor=Color.gray;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		if(menu.activeSelf==false)
+		{
+			menu.SetActive(true);
+			// Buttons are enabled together with the menu so they can fade with the backdrop.
+			butt1.gameObject.SetActive(true);
+			butt2.gameObject.SetActive(true);
+			butt3.gameObject.SetActive(true);
+			butt4.gameObject.SetActive(true);
+		}
+		
+		time-=Time.deltaTime;
+		
+		
+		if(time<0.0f)
+		{
+			time=0;
+			gameObject.SetActive(false);
+		}
+		kolor.a=(1f-time/speedsec)*0.5f;
+		back.color=kolor;
+		// Buttons share the backdrop alpha ramp, ending at 0.5.
+		butt1.color=kolor;
+		butt2.color=kolor;
+		butt3.color=kolor;
+		butt4.color=kolor;
+		menu.transform.position=new Vector3(menu.transform.position.x,0.5f-time/speedsec*0.10f,menu.transform.position.z);
+		if(time<0.000000001f)
+		{
+			time=speedsec;
+		}
+	}
+}
