@@ -9,8 +9,8 @@ public class PrepareScore : MonoBehaviour {
 	public GameObject Score;
  
 	void Update () {
-		// The score is carried in the z position of Score; a missing key gives 0.
-		Score.transform.position = new Vector3 (0, 0, (float) PlayerPrefs.GetInt (scoreDiff));
+		// The best score is carried in the y position of Score; a missing key gives 0.
+		Score.transform.position = new Vector3 (0, (float) PlayerPrefs.GetInt (scoreDiff), 0);
 		gameObject.SetActive (false);
 	}
 }
