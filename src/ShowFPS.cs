@@ -13,7 +13,7 @@ public class ShowFPS : MonoBehaviour {
 	}
 	
 	void Update () {
-		if(i==10){
+		if(i==9){
 			t+=Time.deltaTime;
 			// 10 divided by the summed time. For example, t = 0.2 s gives 50 FPS.
 			fps = (int)(1/t*10);
