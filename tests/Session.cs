@@ -69,12 +69,23 @@ public abstract class Session : IDisposable
 	/// </summary>
 	protected static string Shown()
 	{
+		return Printed(() =>
+		{
+			Social.ShowAchievementsUI();
+			Social.ShowLeaderboardUI();
+		});
+	}
+
+	/// <summary>
+	/// What the action prints.
+	/// </summary>
+	protected static string Printed(Action action)
+	{
 		TextWriter console = Console.Out;
-		StringWriter shown = new StringWriter();
-		Console.SetOut(shown);
-		Social.ShowAchievementsUI();
-		Social.ShowLeaderboardUI();
+		StringWriter printed = new StringWriter();
+		Console.SetOut(printed);
+		action();
 		Console.SetOut(console);
-		return shown.ToString();
+		return printed.ToString();
 	}
 }

@@ -57,12 +57,14 @@ namespace GooglePlayGames.Android
 
 		public void ShowAchievementsUI()
 		{
+			Console.WriteLine("Achievements screen");
 			foreach (KeyValuePair<string, double> achievement in achievements)
 				Console.WriteLine("Achievement " + achievement.Key + ": " + achievement.Value);
 		}
 
 		public void ShowLeaderboardUI()
 		{
+			Console.WriteLine("Leaderboards screen");
 			foreach (KeyValuePair<string, long> leaderboard in leaderboards)
 				Console.WriteLine("Leaderboard " + leaderboard.Key + ": " + leaderboard.Value);
 		}
