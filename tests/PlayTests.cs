@@ -316,6 +316,8 @@ public class PlayTests : Session
 		IfDead player = Program.Script<IfDead>("player", true);
 		ShowCrashedWindow crash = Program.Script<ShowCrashedWindow>("show crashed window", false);
 		player.showCrashedScreen = crash.gameObject;
+		TurnScoringOff scoringOff = Program.Script<TurnScoringOff>("turn scoring off", false);
+		player.turnOffScore = scoringOff.gameObject;
 		player.play.SetActive(true);
 		player.playEasy.SetActive(true);
 		player.gameMusic.SetActive(true);
@@ -329,7 +331,8 @@ public class PlayTests : Session
 		Assert.Same(crash.highscore, crash.back.texture);
 		Assert.Same(crash.n8, crash.score1.texture);
 		Assert.False(crash.bestScore1.gameObject.activeSelf);
-		Assert.True(crash.menu.activeSelf && crash.butt1.gameObject.activeSelf && player.dead.activeSelf && player.turnOffScore.activeSelf);
+		Assert.True(crash.menu.activeSelf && crash.butt1.gameObject.activeSelf && player.dead.activeSelf);
+		Assert.Same(scoringOff.nEmpty, scoringOff.no22.texture);
 		Assert.False(player.play.activeSelf || player.playEasy.activeSelf || player.gameMusic.activeSelf || player.score.activeSelf);
 		Assert.Equal(5, player.velocity.transform.position.x);
 	}
@@ -354,6 +357,19 @@ public class PlayTests : Session
 		Assert.Same(crash.noHighscore, crash.back.texture);
 		Assert.Equal(new[] { crash.n5, crash.n3 }, new[] { crash.bestScore1.texture, crash.score1.texture });
 		Assert.True(crash.bestScore1.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void SetScoreDrawsTheBestFromXAndTheScoreFromY()
+	{
+		SetScore set = Program.Script<SetScore>("set score", true);
+		set.transform.position = new Vector3(305, 42, 0);
+
+		GameObject.Frame(0.017f);
+
+		Assert.Equal(new[] { set.nEmpty, set.n3, set.n0, set.n5 }, new[] { set.bestNo4.texture, set.bestNo3.texture, set.bestNo2.texture, set.bestNo1.texture });
+		Assert.Equal(new[] { set.nEmpty, set.nEmpty, set.n4, set.n2 }, new[] { set.no4.texture, set.no3.texture, set.no2.texture, set.no1.texture });
+		Assert.False(set.gameObject.activeSelf);
 	}
 
 	[Fact]

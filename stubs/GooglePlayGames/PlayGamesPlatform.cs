@@ -1,5 +1,5 @@
-// Stand-in for the Play Games plug-in's platform, which hands the game's social calls to the
-// service's client; the service itself is not rebuilt.
+// Stand-in for the Play Games plug-in's platform, which is also its local user: it hands the game's
+// sign-in and social calls to the service's client; the service itself is not rebuilt.
 using System;
 using GooglePlayGames.BasicApi;
 using UnityEngine;
@@ -7,15 +7,13 @@ using UnityEngine.SocialPlatforms;
 
 namespace GooglePlayGames
 {
-	public class PlayGamesPlatform : ISocialPlatform
+	public class PlayGamesPlatform : ISocialPlatform, ILocalUser
 	{
 		private readonly IPlayGamesClient client;
-		private readonly PlayGamesLocalUser user;
 
 		internal PlayGamesPlatform(IPlayGamesClient client)
 		{
 			this.client = client;
-			user = new PlayGamesLocalUser(client);
 		}
 
 		/// <summary>
@@ -28,7 +26,14 @@ namespace GooglePlayGames
 			return platform;
 		}
 
-		public ILocalUser localUser { get { return user; } }
+		public ILocalUser localUser { get { return this; } }
+
+		public bool authenticated { get { return client.IsAuthenticated(); } }
+
+		public void Authenticate(Action<bool> callback)
+		{
+			client.Authenticate(callback);
+		}
 
 		public void ReportProgress(string achievementID, double progress, Action<bool> callback)
 		{
