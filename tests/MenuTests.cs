@@ -90,7 +90,7 @@ public class MenuTests : Session
 		Program.Tap(popUp.guiTexture);
 		GameObject.Frame(0.017f);
 		Assert.False(basic.hideTrainingMenuBack.activeSelf);
-		Touch(10, 10, TouchPhase.Ended);
+		Program.Touch(10, 10, TouchPhase.Ended);
 		GameObject.Frame(0.017f);
 		Assert.True(basic.hideTrainingMenuBack.activeSelf);
 		Assert.False(basic.backPressed.activeSelf);
@@ -150,17 +150,17 @@ public class MenuTests : Session
 		OnMenuClick menuButton = Program.Button<OnMenuClick>("menu button", 100);
 		DimOnClick dim = Program.Button<DimOnClick>("dimming button", 300);
 
-		Touch(150, 150, TouchPhase.Began);
+		Program.Touch(150, 150, TouchPhase.Began);
 		Assert.Equal(0.375f, menuButton.guiTexture.color.r);
 		Assert.False(menuButton.hideMenu.activeSelf);
 		GameObject.Frame(0.017f);
 		Assert.Equal(0.5f, menuButton.guiTexture.color.r);
-		Touch(10, 10, TouchPhase.Ended);
+		Program.Touch(10, 10, TouchPhase.Ended);
 		Assert.False(menuButton.hideMenu.activeSelf);
 
-		Touch(350, 150, TouchPhase.Stationary);
+		Program.Touch(350, 150, TouchPhase.Stationary);
 		Assert.Equal(0.375f, dim.guiTexture.color.r);
-		Touch(350, 150, TouchPhase.Ended);
+		Program.Touch(350, 150, TouchPhase.Ended);
 		Assert.Equal(0.5f, dim.guiTexture.color.r);
 		Assert.Equal(0.3125f, dim.guiTexture.color.a);
 	}

@@ -44,16 +44,6 @@ public abstract class Session : IDisposable
 	}
 
 	/// <summary>
-	/// One frame with a touch at the point in the phase.
-	/// </summary>
-	protected static void Touch(float x, float y, TouchPhase phase)
-	{
-		Input.touches = new Touch[] { new Touch { position = new Vector2(x, y), phase = phase } };
-		GameObject.Frame(0.017f);
-		Input.touches = new Touch[0];
-	}
-
-	/// <summary>
 	/// One frame with escape held, then one without.
 	/// </summary>
 	protected static void PressEscape()

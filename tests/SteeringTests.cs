@@ -51,7 +51,7 @@ public class SteeringTests : Session
 		reset.panel = joystick.panel.gameObject;
 		reset.cursor = joystick.cursor.gameObject;
 
-		Touch(200, 200, TouchPhase.Began);
+		Program.Touch(200, 200, TouchPhase.Began);
 		Assert.True(joystick.panel.gameObject.activeSelf && joystick.cursor.gameObject.activeSelf);
 		Assert.Equal(200, joystick.panel.pixelInset.x);
 		Input.touches = new Touch[] { new Touch { position = new Vector2(300, 200), phase = TouchPhase.Moved } };

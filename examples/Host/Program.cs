@@ -248,7 +248,15 @@ public static class Program
 	{
 		Vector3 place = button.transform.position;
 		Rect inset = button.pixelInset;
-		Input.touches = new Touch[] { new Touch { position = new Vector2(place.x * Screen.width + inset.x + inset.width / 2, place.y * Screen.height + inset.y + inset.height / 2), phase = TouchPhase.Ended } };
+		Touch(place.x * Screen.width + inset.x + inset.width / 2, place.y * Screen.height + inset.y + inset.height / 2, TouchPhase.Ended);
+	}
+
+	/// <summary>
+	/// One frame with a touch at the point in the phase.
+	/// </summary>
+	public static void Touch(float x, float y, TouchPhase phase)
+	{
+		Input.touches = new Touch[] { new Touch { position = new Vector2(x, y), phase = phase } };
 		GameObject.Frame(0.017f);
 		Input.touches = new Touch[0];
 	}
