@@ -78,6 +78,8 @@ public class MoveWithJoystick : MonoBehaviour {
 					{
 						panel.gameObject.SetActive(false);
 						cursor.gameObject.SetActive(false);
+						moveVector.x=0;
+						moveVector.y=0;
 
 					}
 					else

@@ -62,6 +62,11 @@ public class SteeringTests : Session
 		Input.touches = new Touch[] { new Touch { position = new Vector2(200, 225), phase = TouchPhase.Moved } };
 		GameObject.Frame(1);
 		Assert.Equal(new Vector3(0, 0, 5), joystick.player.rigidbody.velocity);
+		joystick.player.rigidbody.velocity = Vector3.zero;
+		Program.Touch(200, 225, TouchPhase.Ended);
+		Program.Touch(400, 400, TouchPhase.Began);
+		Program.Touch(400, 400, TouchPhase.Stationary);
+		Assert.Equal(Vector3.zero, joystick.player.rigidbody.velocity);
 
 		reset.gameObject.SetActive(false);
 		Assert.False(joystick.panel.gameObject.activeSelf || joystick.cursor.gameObject.activeSelf);
