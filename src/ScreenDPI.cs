@@ -18,6 +18,7 @@ public class ScreenDPI : MonoBehaviour {
 			using (AndroidJavaObject windowManager = currentActivity.Call<AndroidJavaObject>("getWindowManager"))
 			using (AndroidJavaObject defaultDisplay = windowManager.Call<AndroidJavaObject>("getDefaultDisplay"))
 			{
+				defaultDisplay.Call("getMetrics", metricsObject);
 				DPI = metricsObject.Get<float>("xdpi");
 			}
 			// The Android value is discarded if it is below 1 or smaller than Screen.dpi.

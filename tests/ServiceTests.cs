@@ -83,6 +83,19 @@ public class ServiceTests : Session
 	}
 
 	[Fact]
+	public void WhereTheScreenReportsTooLowADpiTheDisplaysOwnIsUsed()
+	{
+		Screen.dpi = 160;
+		AndroidJavaObject.xdpi = 267;
+		Layout layout = new Layout();
+
+		GameObject.Frame(0.017f);
+
+		Assert.Equal(new Vector3(112, 0, 0), layout.dpi.transform.position);
+		Assert.Equal(new Vector3(720, 1280, 267), layout.dpi.transform.localScale);
+	}
+
+	[Fact]
 	public void WithoutADpiTheLayoutFallsBackToScreenFractions()
 	{
 		Screen.dpi = 0;

@@ -1,5 +1,6 @@
 // Test helper: each test starts from an empty scene, empty prefs saved to a file of its own, no
-// input, a 720x1280 screen at 320 dpi, and Play Games activated on the device as at launch.
+// input, a 720x1280 screen at 320 dpi (the display's too), and Play Games activated on the device as
+// at launch.
 using System;
 using System.IO;
 using GooglePlayGames;
@@ -23,6 +24,7 @@ public abstract class Session : IDisposable
 		Screen.width = 720;
 		Screen.height = 1280;
 		Screen.dpi = 320;
+		AndroidJavaObject.xdpi = 0;
 		Application.isEditor = false;
 		Application.quitRequested = false;
 		Application.openedURL = null;

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's bridge to the device's Java classes: objects are tables of
-// fields, and the display's metrics come from the Screen settings.
+// fields, and the display's metrics come from the Screen settings and a host-set xdpi.
 using System;
 using System.Collections.Generic;
 
@@ -13,6 +13,12 @@ namespace UnityEngine
 			{ "getWindowManager", "android.view.WindowManager" },
 			{ "getDefaultDisplay", "android.view.Display" }
 		};
+
+		/// <summary>
+		/// Host handle: the display's own horizontal dpi where a phone's Screen.dpi reports another; 0
+		/// for Screen.dpi.
+		/// </summary>
+		public static float xdpi;
 
 		private readonly Dictionary<string, object> fields = new Dictionary<string, object>();
 		private readonly string className;
@@ -45,7 +51,7 @@ namespace UnityEngine
 			metrics["widthPixels"] = Screen.width;
 			metrics["heightPixels"] = Screen.height;
 			metrics["scaledDensity"] = Screen.dpi / 160;
-			metrics["xdpi"] = Screen.dpi;
+			metrics["xdpi"] = xdpi > 0 ? xdpi : Screen.dpi;
 			metrics["ydpi"] = Screen.dpi;
 		}
 
