@@ -39,7 +39,7 @@ public class CheckUnlockes : UnityEngine.MonoBehaviour
                 // Save writes the preferences now rather than waiting for a normal quit.
                 UnityEngine.PlayerPrefs.Save();
                 // A value of 100 marks the achievement complete, and the result is ignored.
-                UnityEngine.Social.ReportProgress("ACHIEVEMENT_ID_MEDIUM", 100d, new System.Action<bool>(success => { }));
+                UnityEngine.Social.ReportProgress("ACHIEVEMENT_ID_MEDIUM", 100d, (bool success) => { });
             }
         }
         else if (this.diff2.activeSelf)
@@ -51,7 +51,7 @@ public class CheckUnlockes : UnityEngine.MonoBehaviour
                 UnityEngine.PlayerPrefs.DeleteKey("Unlocked Stages");
                 UnityEngine.PlayerPrefs.SetInt("Unlocked Stages", 3);
                 UnityEngine.PlayerPrefs.Save();
-                UnityEngine.Social.ReportProgress("ACHIEVEMENT_ID_HARD", 100d, new System.Action<bool>(success => { }));
+                UnityEngine.Social.ReportProgress("ACHIEVEMENT_ID_HARD", 100d, (bool success) => { });
             }
         }
         else if (this.diff3.activeSelf)
@@ -63,7 +63,7 @@ public class CheckUnlockes : UnityEngine.MonoBehaviour
                 UnityEngine.PlayerPrefs.DeleteKey("Unlocked Stages");
                 UnityEngine.PlayerPrefs.SetInt("Unlocked Stages", 4);
                 UnityEngine.PlayerPrefs.Save();
-                UnityEngine.Social.ReportProgress("ACHIEVEMENT_ID_EXPERT", 100d, new System.Action<bool>(success => { }));
+                UnityEngine.Social.ReportProgress("ACHIEVEMENT_ID_EXPERT", 100d, (bool success) => { });
             }
         }
         else if (this.diff4.activeSelf && !this.unl5.activeSelf)
@@ -76,7 +76,7 @@ public class CheckUnlockes : UnityEngine.MonoBehaviour
                 UnityEngine.PlayerPrefs.DeleteKey("Unlocked Stages");
                 UnityEngine.PlayerPrefs.SetInt("Unlocked Stages", 5);
                 UnityEngine.PlayerPrefs.Save();
-                UnityEngine.Social.ReportProgress("ACHIEVEMENT_ID_INSANE", 100d, new System.Action<bool>(success => { }));
+                UnityEngine.Social.ReportProgress("ACHIEVEMENT_ID_INSANE", 100d, (bool success) => { });
             }
         }
         // Runs in the same frame as the check, so another check needs this object re-enabled.

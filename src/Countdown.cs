@@ -88,28 +88,28 @@ public class Countdown : UnityEngine.MonoBehaviour
                 this.easyPlay.SetActive(true);
                 // The score object's y position is set from the saved score for the chosen
                 // difficulty. A missing key gives 0.
-                this.scoring.transform.localPosition = new UnityEngine.Vector2(0f, ((float)UnityEngine.PlayerPrefs.GetInt("Easy Score")));
+                this.scoring.transform.localPosition = new UnityEngine.Vector2(0f, UnityEngine.PlayerPrefs.GetInt("Easy Score"));
             }
             else if (this.setMedium.activeSelf)
             {
                 this.mediumPlay.SetActive(true);
-                this.scoring.transform.localPosition = new UnityEngine.Vector2(0f, ((float)UnityEngine.PlayerPrefs.GetInt("Medium Score")));
+                this.scoring.transform.localPosition = new UnityEngine.Vector2(0f, UnityEngine.PlayerPrefs.GetInt("Medium Score"));
             }
             else if (this.setHard.activeSelf)
             {
                 this.hardPlay.SetActive(true);
-                this.scoring.transform.localPosition = new UnityEngine.Vector2(0f, ((float)UnityEngine.PlayerPrefs.GetInt("Hard Score")));
+                this.scoring.transform.localPosition = new UnityEngine.Vector2(0f, UnityEngine.PlayerPrefs.GetInt("Hard Score"));
             }
             else if (this.setExpert.activeSelf)
             {
                 this.expertPlay.SetActive(true);
-                this.scoring.transform.localPosition = new UnityEngine.Vector2(0f, ((float)UnityEngine.PlayerPrefs.GetInt("Expert Score")));
+                this.scoring.transform.localPosition = new UnityEngine.Vector2(0f, UnityEngine.PlayerPrefs.GetInt("Expert Score"));
             }
             else
             {
                 // Insane is the fallback when none of the other difficulty flags are active.
                 this.insanePlay.SetActive(true);
-                this.scoring.transform.localPosition = new UnityEngine.Vector2(0f, ((float)UnityEngine.PlayerPrefs.GetInt("Insane Score")));
+                this.scoring.transform.localPosition = new UnityEngine.Vector2(0f, UnityEngine.PlayerPrefs.GetInt("Insane Score"));
             }
             this.scoring.SetActive(true);
             if (this.tilt.activeSelf)

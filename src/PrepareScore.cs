@@ -10,7 +10,7 @@ public class PrepareScore : MonoBehaviour {
  
 	void Update () {
 		// The best score is carried in the y position of Score; a missing key gives 0.
-		Score.transform.position = new Vector3 (0, (float) PlayerPrefs.GetInt (scoreDiff), 0);
+		Score.transform.position = new Vector3 (0, PlayerPrefs.GetInt (scoreDiff), 0);
 		gameObject.SetActive (false);
 	}
 }

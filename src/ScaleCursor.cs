@@ -21,6 +21,6 @@ public class ScaleCursor : MonoBehaviour {
 		}
 		gameObject.guiTexture.pixelInset = new Rect (0,0, d, d);
 		// Centres the cursor on its anchor by offsetting half its size in viewport units.
-		gameObject.transform.position = new Vector3 (d/-2f/(float) Screen.width,d/-2f/(float) Screen.height,0.5f);
+		gameObject.transform.position = new Vector3 (d/-2f/Screen.width,d/-2f/Screen.height,0.5f);
 	}
 }

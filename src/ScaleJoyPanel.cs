@@ -21,6 +21,6 @@ public class ScaleJoyPanel : MonoBehaviour {
 		}
 		gameObject.guiTexture.pixelInset = new Rect (0,0, d, d);
 		// Centres the panel by half its size, converted to a fraction of the screen.
-		gameObject.transform.position = (new Vector2 (d/-2f/(float) Screen.width,d/-2f/(float) Screen.height));
+		gameObject.transform.position = new Vector2 (d/-2f/Screen.width,d/-2f/Screen.height);
 	}
 }
