@@ -14,7 +14,7 @@ public class Clear : UnityEngine.MonoBehaviour
         }
         else
         {
-            this.i = (this.i + 1);
+            this.i++;
         }
         if (this.i == 40)
         {

@@ -217,7 +217,6 @@ public class LoadGame : MonoBehaviour {
 		{
 			keyboard.guiTexture.texture = keyboard_passed;
 			steer4.SetActive(true);
-return;
 		}
 }
 }

@@ -12,7 +12,6 @@ public class ScreenDPI : MonoBehaviour {
 		if (Application.platform == RuntimePlatform.Android)
 		{
 			using (AndroidJavaClass UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
-			using (AndroidJavaClass metricsClass = new AndroidJavaClass("android.util.DisplayMetrics"))
 			using (AndroidJavaObject metricsObject = new AndroidJavaObject("android.util.DisplayMetrics"))
 			using (AndroidJavaObject currentActivity = UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 			using (AndroidJavaObject windowManager = currentActivity.Call<AndroidJavaObject>("getWindowManager"))

@@ -22,7 +22,7 @@ public class ShowFPS : MonoBehaviour {
 			t=0;
 		}
 		else{
-			t+=Time.deltaTime;;
+			t+=Time.deltaTime;
 			i++;
 		}
 	}
