@@ -11,16 +11,16 @@ public class ScaleSetArrD : MonoBehaviour {
 	void Start () {
 		if(DPI.activeSelf){
 			// Pixels per millimetre, taken from the DPI stored in localScale.z.
-			float cm = DPI.transform.localScale.z/25.4f;
-			float s2 = DPI.transform.position.x;
-			this.gameObject.guiTexture.pixelInset = new Rect(cm*(-13),cm*(2),s2,s2);
+			float mm = DPI.transform.localScale.z/25.4f;
+			float size = DPI.transform.position.x;
+			this.gameObject.guiTexture.pixelInset = new Rect(mm*(-13),mm*(2),size,size);
 		}
 		else{
 			// Without a DPI, ScreenDPI is inactive and localScale holds only the width and height.
 			float Width = DPI.transform.localScale.x;
 			float Height = DPI.transform.localScale.y;
-			float s2 = DPI.transform.position.x;
-			this.gameObject.guiTexture.pixelInset = new Rect(((Width/26.6f)+Width/8)*(-1),Height/32f,s2,s2); 
+			float size = DPI.transform.position.x;
+			this.gameObject.guiTexture.pixelInset = new Rect(((Width/26.6f)+Width/8)*(-1),Height/32f,size,size); 
 		}
     }
 }

@@ -9,17 +9,17 @@ public class ScaleSetArrL : MonoBehaviour {
 
 	void Start () {
 		if(DPI.activeSelf){
-			// Pixels per millimetre. s2 is the button size from ScreenDPI.
-			float cm = DPI.transform.localScale.z/25.4f;
-			float s2 = DPI.transform.position.x;
-			this.gameObject.guiTexture.pixelInset = new Rect(cm*(2),cm*(3),s2,s2);
+			// Pixels per millimetre. size is the button size from ScreenDPI.
+			float mm = DPI.transform.localScale.z/25.4f;
+			float size = DPI.transform.position.x;
+			this.gameObject.guiTexture.pixelInset = new Rect(mm*(2),mm*(3),size,size);
 		}
 		else{
 			float Width = DPI.transform.localScale.x;
 			float Height = DPI.transform.localScale.y;
-			float s2 = DPI.transform.position.x;
+			float size = DPI.transform.position.x;
 			// Height/(160/10) is Height/16.
-			this.gameObject.guiTexture.pixelInset = new Rect(Width/40f,Height/(160f/10),s2,s2); 
+			this.gameObject.guiTexture.pixelInset = new Rect(Width/40f,Height/(160f/10),size,size); 
 		}
     }
 }

@@ -10,16 +10,16 @@ public class ScaleSetArrR : MonoBehaviour {
 	void Start () {
 		if(DPI.activeSelf){
 			// Pixels per millimetre, with the DPI read from localScale.z.
-			float cm = DPI.transform.localScale.z/25.4f;
-			float s2 = DPI.transform.position.x;
-			this.gameObject.guiTexture.pixelInset = new Rect(cm*(14),cm*(3),s2,s2); 
+			float mm = DPI.transform.localScale.z/25.4f;
+			float size = DPI.transform.position.x;
+			this.gameObject.guiTexture.pixelInset = new Rect(mm*(14),mm*(3),size,size); 
 		}
 		else{
 			float Width = DPI.transform.localScale.x;
 			float Height = DPI.transform.localScale.y;
-			float s2 = DPI.transform.position.x;
+			float size = DPI.transform.position.x;
 			// This fallback x is 7/40 of the screen width.
-			this.gameObject.guiTexture.pixelInset = new Rect(Width*7f/40f,Height/(160f/10),s2,s2); 
+			this.gameObject.guiTexture.pixelInset = new Rect(Width*7f/40f,Height/(160f/10),size,size); 
 		}
     }
 }
