@@ -26,7 +26,7 @@ public class CreateTunnel : MonoBehaviour {
 		time = 0;
 		bottom = new Vector3 (0, -50, 0);
 		// The first rings are placed at -50, -35, -20 and move at the starting speed of 5.
-		for (float i = -50; i<-5; i+=distanceRings) {
+		for (float i = bottom.y; i<-5; i+=distanceRings) {
 			clone = Instantiate (ringFlat, Vector3.up * i, ringFlat.transform.rotation) as GameObject;
 			clone.rigidbody.velocity = Vector3.up * velocity;
 		}
