@@ -5,7 +5,7 @@ using Xunit;
 public class LaunchTests : Session
 {
 	[Fact]
-	public void J1_LaunchSignsInAndSendsTheQueuedProgress()
+	public void LaunchSignsInAndSendsTheQueuedProgress()
 	{
 		PlayerPrefs.SetInt("Auto Sign-in", 1);
 		PlayerPrefs.SetInt("Appreciated", 1);

@@ -5,7 +5,7 @@ using Xunit;
 public class MenuTests : Session
 {
 	[Fact]
-	public void J2_TheMenuIsFilledFromSavedData()
+	public void TheMenuIsFilledFromSavedData()
 	{
 		PlayerPrefs.SetInt("Unlocked Stages", 3);
 		PlayerPrefs.SetInt("Easy Score", 42);
@@ -45,7 +45,7 @@ public class MenuTests : Session
 	}
 
 	[Fact]
-	public void J3_BackClosesTheTopmostMenuOncePerPress()
+	public void BackClosesTheTopmostMenuOncePerPress()
 	{
 		BasicScripts basic = Program.Script<BasicScripts>("basic scripts", true);
 		basic.playMenu.SetActive(true);
@@ -106,7 +106,7 @@ public class MenuTests : Session
 	}
 
 	[Fact]
-	public void J4_MenuSlidesTheMainMenuOutAndBackReturnsIt()
+	public void MenuSlidesTheMainMenuOutAndBackReturnsIt()
 	{
 		BasicScripts basic = Program.Script<BasicScripts>("basic scripts", true);
 		HideMainMenu hideMainMenu = Program.Script<HideMainMenu>("hide main menu", false);
@@ -177,7 +177,7 @@ public class MenuTests : Session
 	}
 
 	[Fact]
-	public void J5_PlayShowsTheUnlockedOrTheLockedButtonOfEachDifficulty()
+	public void PlayShowsTheUnlockedOrTheLockedButtonOfEachDifficulty()
 	{
 		HideMainMenu hideMainMenu = Program.Script<HideMainMenu>("hide main menu", false);
 		ShowPlayMenu showPlayMenu = Program.Script<ShowPlayMenu>("show play menu", false);
@@ -197,7 +197,7 @@ public class MenuTests : Session
 	}
 
 	[Fact]
-	public void J6_ADifficultyOpensItsPanelAndClosingGivesThePlayButtonsBack()
+	public void ADifficultyOpensItsPanelAndClosingGivesThePlayButtonsBack()
 	{
 		BasicScripts basic = Program.Script<BasicScripts>("basic scripts", true);
 		HidePlayMenuButtons hideButtons = Program.Script<HidePlayMenuButtons>("hide play menu buttons", false);
@@ -251,7 +251,7 @@ public class MenuTests : Session
 	}
 
 	[Fact]
-	public void J7_OkClosesTheFirstLaunchPanelAndRecordsIt()
+	public void OkClosesTheFirstLaunchPanelAndRecordsIt()
 	{
 		ShowFirstLaunch showFirstLaunch = Program.Script<ShowFirstLaunch>("show first launch", true);
 		OnOkClick ok = Program.Button<OnOkClick>("ok button", 100);
@@ -274,7 +274,7 @@ public class MenuTests : Session
 	}
 
 	[Fact]
-	public void J8_ChoosingASteeringSwitchesItOnAloneAndRecordsIt()
+	public void ChoosingASteeringSwitchesItOnAloneAndRecordsIt()
 	{
 		ShowTrainingMenu showTraining = Program.Script<ShowTrainingMenu>("show training menu", false);
 		OnTrainingClick trainingButton = Program.Button<OnTrainingClick>("training button", 100);

@@ -7,7 +7,7 @@ public class PlayTests : Session
 	private readonly Collider obstacle = Program.Prefab("obstacle", "Obstacle").GetComponent<Collider>();
 
 	[Fact]
-	public void J9_PlayStartsARunWithTheStoredBestAndTheFirstPlayDialogPausesIt()
+	public void PlayStartsARunWithTheStoredBestAndTheFirstPlayDialogPausesIt()
 	{
 		PlayerPrefs.SetInt("Easy Score", 12);
 		OnPlayEasyClick easyPlay = Program.Button<OnPlayEasyClick>("easy play button", 100);
@@ -76,7 +76,7 @@ public class PlayTests : Session
 	}
 
 	[Fact]
-	public void J10_EasySetsItsSpeedAndSpawnsAnObstacleEveryDistanceOverSpeed()
+	public void EasySetsItsSpeedAndSpawnsAnObstacleEveryDistanceOverSpeed()
 	{
 		PlayEasy easy = Program.Script<PlayEasy>("play easy", true);
 		easy.prepare.SetActive(true);
@@ -138,7 +138,7 @@ public class PlayTests : Session
 	}
 
 	[Fact]
-	public void J11_TheTunnelStartsWithThreeRingsAndAddsOneEveryFifteenUnits()
+	public void TheTunnelStartsWithThreeRingsAndAddsOneEveryFifteenUnits()
 	{
 		CreateTunnel tunnel = Program.Script<CreateTunnel>("tunnel", true);
 		tunnel.ringFlat = Program.Prefab("ring", "Tunnel");
@@ -172,7 +172,7 @@ public class PlayTests : Session
 	}
 
 	[Fact]
-	public void J12_SpeedIsEasedToItsTargetAndHandedToWhatStaysInTheSweep()
+	public void SpeedIsEasedToItsTargetAndHandedToWhatStaysInTheSweep()
 	{
 		AdjustVelocity adjust = Program.Script<AdjustVelocity>("velocity", true);
 		adjust.transform.position = new Vector3(15, 10, 0);
@@ -241,7 +241,7 @@ public class PlayTests : Session
 	}
 
 	[Fact]
-	public void J14_APointRaisesTheScoreAndTheSpeedAndTenOnEasyUnlockMediumOnce()
+	public void APointRaisesTheScoreAndTheSpeedAndTenOnEasyUnlockMediumOnce()
 	{
 		CountPoints points = Program.Script<CountPoints>("scoring trigger", true);
 		ShowScore score = Program.Script<ShowScore>("score", false);
@@ -310,7 +310,7 @@ public class PlayTests : Session
 	}
 
 	[Fact]
-	public void J15_ACrashWithABetterScoreSavesItAndShowsTheHighScoreLook()
+	public void ACrashWithABetterScoreSavesItAndShowsTheHighScoreLook()
 	{
 		Social.localUser.Authenticate(success => { });
 		IfDead player = Program.Script<IfDead>("player", true);
@@ -373,7 +373,7 @@ public class PlayTests : Session
 	}
 
 	[Fact]
-	public void J16_AutoCountsDownThreeTwoOneWithTicksThenStartsTheRun()
+	public void AutoCountsDownThreeTwoOneWithTicksThenStartsTheRun()
 	{
 		PlayerPrefs.SetInt("Medium Score", 7);
 		Countdown countdown = Program.Script<Countdown>("countdown", false);
@@ -428,7 +428,7 @@ public class PlayTests : Session
 	}
 
 	[Fact]
-	public void J17_PauseStopsTheGameAfterItsFadeAndBackResumesIt()
+	public void PauseStopsTheGameAfterItsFadeAndBackResumesIt()
 	{
 		BasicScripts basic = Program.Script<BasicScripts>("basic scripts", true);
 		PauseTheGame pause = Program.Script<PauseTheGame>("pause the game", false);
@@ -463,7 +463,7 @@ public class PlayTests : Session
 	}
 
 	[Fact]
-	public void J18_QuitSavesABetterScoreAndBringsTheMenuBackAndExitSavesAndQuits()
+	public void QuitSavesABetterScoreAndBringsTheMenuBackAndExitSavesAndQuits()
 	{
 		OnQuitClick quit = Program.Button<OnQuitClick>("quit", 100);
 		quit.score.transform.localPosition = new Vector3(9, 4, 0);

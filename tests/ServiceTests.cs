@@ -4,7 +4,7 @@ using Xunit;
 public class ServiceTests : Session
 {
 	[Fact]
-	public void J19_AchievementsSignsInFirstOpensTheScreenAndSendsTheQueuedProgress()
+	public void AchievementsSignsInFirstOpensTheScreenAndSendsTheQueuedProgress()
 	{
 		PlayerPrefs.SetInt("PracticeMakesPerfect", 2);
 		OnAchievementsClick achievements = Program.Button<OnAchievementsClick>("achievements", 100);
@@ -49,7 +49,7 @@ public class ServiceTests : Session
 	}
 
 	[Fact]
-	public void J20_RateOpensTheStorePage()
+	public void RateOpensTheStorePage()
 	{
 		OnRateClick rate = Program.Button<OnRateClick>("rate", 100);
 		Time.timeScale = 0;
@@ -61,7 +61,7 @@ public class ServiceTests : Session
 	}
 
 	[Fact]
-	public void J21_ButtonsAndArrowsAreSizedInMillimetresFromTheScreensDpi()
+	public void ButtonsAndArrowsAreSizedInMillimetresFromTheScreensDpi()
 	{
 		Layout layout = new Layout();
 
@@ -139,7 +139,7 @@ public class ServiceTests : Session
 	}
 
 	[Fact]
-	public void J22_TheReadoutsShowTheDisplayAnInsetAndTheFrameRate()
+	public void TheReadoutsShowTheDisplayAnInsetAndTheFrameRate()
 	{
 		TestScript display = Program.Script<TestScript>("display", true);
 		Test inset = Program.Script<Test>("inset", true);

@@ -5,7 +5,7 @@ using Xunit;
 public class SteeringTests : Session
 {
 	[Fact]
-	public void J13_KeysPushThePlayerDiagonallyAtTheStrengthOfOneDirection()
+	public void KeysPushThePlayerDiagonallyAtTheStrengthOfOneDirection()
 	{
 		MoveWithKeyboard steering = Program.Script<MoveWithKeyboard>("steering", true);
 		steering.notMoving.transform.position = new Vector3(3, 0, 0);
